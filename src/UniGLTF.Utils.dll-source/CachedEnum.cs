@@ -1,14 +1,12 @@
 using Il2CppInterop.Common.Attributes;
 using Il2CppInterop.Runtime;
-using Il2CppInterop.Runtime.Attributes;
 using Il2CppInterop.Runtime.Runtime;
 using Il2CppInterop.Runtime.InteropTypes;
 using Il2CppInterop.Runtime.InteropTypes.Arrays;
-using Il2CppInterop.Runtime.InteropTypes.Fields;
 using Il2CppSystem.Reflection;
 using UnityEngine;
-using UnityEngine.Rendering;
 using System;
+using System.Runtime.CompilerServices;
 
 namespace Il2CppUniGLTF.Utils {
     // Namespace: UniGLTF.Utils
@@ -36,6 +34,27 @@ namespace Il2CppUniGLTF.Utils {
 
         private sealed class MethodInfoStoreGeneric_GetValues_Public_Static_Il2CppArrayBase_1_T_0<T> {
             internal static IntPtr Pointer = IL2CPP.il2cpp_method_get_from_reflection(IL2CPP.Il2CppObjectBaseToPtrNotNull(new MethodInfo(IL2CPP.il2cpp_method_get_object(NativeMethodInfoPtr_GetValues_Public_Static_Il2CppArrayBase_1_T_0, Il2CppClassPointerStore<CachedEnum>.NativeClassPtr)).MakeGenericMethod(new Il2CppReferenceArray<Il2CppSystem.Type>(new Il2CppSystem.Type[1] { Il2CppSystem.Type.internal_from_handle(IL2CPP.il2cpp_class_get_type(Il2CppClassPointerStore<T>.NativeClassPtr)) }))));
+        }
+
+        public static unsafe T Parse<T>(string name, bool ignoreCase) where T : System.Enum, new() {
+            IntPtr* ptr = stackalloc IntPtr[2];
+            ptr[0] = IL2CPP.ManagedStringToIl2Cpp(name);
+            ptr[1] = (IntPtr)(&ignoreCase);
+            IntPtr exc = default;
+            IntPtr obj = IL2CPP.il2cpp_runtime_invoke(MethodInfoStoreGeneric_Parse_Public_Static_T_String_Boolean_0<T>.Pointer, IntPtr.Zero, (void**)ptr, ref exc);
+            Il2CppException.RaiseExceptionIfNecessary(exc);
+            return Unsafe.Read<T>((void*)IL2CPP.il2cpp_object_unbox(obj));
+        }
+
+        public static unsafe T ParseOrDefault<T>(string name, bool ignoreCase, T defaultValue) where T : System.Enum, new() {
+            IntPtr* ptr = stackalloc IntPtr[3];
+            ptr[0] = IL2CPP.ManagedStringToIl2Cpp(name);
+            ptr[1] = (IntPtr)(&ignoreCase);
+            ptr[2] = (IntPtr)Unsafe.AsPointer(ref defaultValue);
+            IntPtr exc = default;
+            IntPtr obj = IL2CPP.il2cpp_runtime_invoke(MethodInfoStoreGeneric_ParseOrDefault_Public_Static_T_String_Boolean_T_0<T>.Pointer, IntPtr.Zero, (void**)ptr, ref exc);
+            Il2CppException.RaiseExceptionIfNecessary(exc);
+            return Unsafe.Read<T>((void*)IL2CPP.il2cpp_object_unbox(obj));
         }
 
         [CallerCount(7)]

@@ -1,14 +1,11 @@
 using Il2CppInterop.Common.Attributes;
 using Il2CppInterop.Runtime;
-using Il2CppInterop.Runtime.Attributes;
 using Il2CppInterop.Runtime.Runtime;
 using Il2CppInterop.Runtime.InteropTypes;
 using Il2CppInterop.Runtime.InteropTypes.Arrays;
-using Il2CppInterop.Runtime.InteropTypes.Fields;
 using Il2CppSystem.Collections.Generic;
 using Il2CppSystem.Reflection;
 using UnityEngine;
-using UnityEngine.Rendering;
 using System;
 
 namespace Il2CppUniGLTF.Utils {
@@ -114,6 +111,22 @@ namespace Il2CppUniGLTF.Utils {
                 Il2CppException.RaiseExceptionIfNecessary(exc);
                 return Il2CppArrayBase<T>.WrapNativeGenericArrayPointer(ptr);
             }
+        }
+
+        public static unsafe Dictionary<string, T> CreateStringEnumMap(bool ignoreCase) {
+            IntPtr* ptr = stackalloc IntPtr[1];
+            ptr[0] = (IntPtr)(&ignoreCase);
+            IntPtr exc = default;
+            IntPtr obj = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_CreateStringEnumMap_Private_Static_Dictionary_2_String_T_Boolean_0, IntPtr.Zero, (void**)ptr, ref exc);
+            Il2CppException.RaiseExceptionIfNecessary(exc);
+            IntPtr intPtr = obj;
+            Dictionary<string, T> result;
+            if (intPtr == (IntPtr)0) {
+                result = null;
+            } else {
+                result = Il2CppObjectPool.Get<Dictionary<string, T>>(intPtr);
+            }
+            return result;
         }
 
         static CachedEnumType() {

@@ -1,6 +1,5 @@
 using Il2CppInterop.Runtime;
 using Il2CppInterop.Runtime.InteropTypes;
-using Il2CppInterop.Runtime.InteropTypes.Fields;
 using System;
 using System.Runtime.InteropServices;
 
@@ -24,7 +23,7 @@ namespace Il2Cpp
         {
         }
 
-        [StructLayout(LayoutKind.Explicit)]
+        [StructLayout(LayoutKind.Explicit, Size = 132)]
         [Il2CppInterop.Common.Attributes.ObfuscatedName("<PrivateImplementationDetails>+__StaticArrayInitTypeSize=132")]
         public struct ValueTypeNPrivateSealed0
         {
@@ -34,7 +33,7 @@ namespace Il2Cpp
             }
         }
 
-        [StructLayout(LayoutKind.Explicit)]
+        [StructLayout(LayoutKind.Explicit, Size = 310)]
         [Il2CppInterop.Common.Attributes.ObfuscatedName("<PrivateImplementationDetails>+__StaticArrayInitTypeSize=310")]
         public struct ValueTypeNPrivateSealed1
         {

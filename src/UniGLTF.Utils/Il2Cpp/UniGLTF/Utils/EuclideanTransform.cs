@@ -1,7 +1,7 @@
 using Il2CppInterop.Runtime;
 using Il2CppInterop.Runtime.InteropTypes;
-using Il2CppInterop.Runtime.InteropTypes.Fields;
 using System;
+using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using UnityEngine;
 
@@ -38,6 +38,43 @@ namespace Il2CppUniGLTF.Utils
             EuclideanTransform.NativeMethodInfoPtr__ctor_Public_Void_Quaternion_0 = IL2CPP.GetIl2CppMethodByToken(Il2CppClassPointerStore<EuclideanTransform>.NativeClassPtr, 100663308);
             EuclideanTransform.NativeMethodInfoPtr__ctor_Public_Void_Vector3_0 = IL2CPP.GetIl2CppMethodByToken(Il2CppClassPointerStore<EuclideanTransform>.NativeClassPtr, 100663309);
             EuclideanTransform.NativeMethodInfoPtr__ctor_Public_Void_Matrix4x4_0 = IL2CPP.GetIl2CppMethodByToken(Il2CppClassPointerStore<EuclideanTransform>.NativeClassPtr, 100663310);
+        }
+
+        public unsafe EuclideanTransform(Quaternion rotation, Vector3 translation)
+        {
+            IntPtr* ptr = stackalloc IntPtr[2];
+            ptr[0] = (IntPtr)(&rotation);
+            ptr[1] = (IntPtr)(&translation);
+            IntPtr exc = default;
+            IL2CPP.il2cpp_runtime_invoke(EuclideanTransform.NativeMethodInfoPtr__ctor_Public_Void_Quaternion_Vector3_0, (IntPtr)Unsafe.AsPointer(ref this), (void**)ptr, ref exc);
+            Il2CppException.RaiseExceptionIfNecessary(exc);
+        }
+
+        public unsafe EuclideanTransform(Quaternion rotation)
+        {
+            IntPtr* ptr = stackalloc IntPtr[1];
+            ptr[0] = (IntPtr)(&rotation);
+            IntPtr exc = default;
+            IL2CPP.il2cpp_runtime_invoke(EuclideanTransform.NativeMethodInfoPtr__ctor_Public_Void_Quaternion_0, (IntPtr)Unsafe.AsPointer(ref this), (void**)ptr, ref exc);
+            Il2CppException.RaiseExceptionIfNecessary(exc);
+        }
+
+        public unsafe EuclideanTransform(Vector3 translation)
+        {
+            IntPtr* ptr = stackalloc IntPtr[1];
+            ptr[0] = (IntPtr)(&translation);
+            IntPtr exc = default;
+            IL2CPP.il2cpp_runtime_invoke(EuclideanTransform.NativeMethodInfoPtr__ctor_Public_Void_Vector3_0, (IntPtr)Unsafe.AsPointer(ref this), (void**)ptr, ref exc);
+            Il2CppException.RaiseExceptionIfNecessary(exc);
+        }
+
+        public unsafe EuclideanTransform(Matrix4x4 matrix)
+        {
+            IntPtr* ptr = stackalloc IntPtr[1];
+            ptr[0] = (IntPtr)(&matrix);
+            IntPtr exc = default;
+            IL2CPP.il2cpp_runtime_invoke(EuclideanTransform.NativeMethodInfoPtr__ctor_Public_Void_Matrix4x4_0, (IntPtr)Unsafe.AsPointer(ref this), (void**)ptr, ref exc);
+            Il2CppException.RaiseExceptionIfNecessary(exc);
         }
     }
 }
