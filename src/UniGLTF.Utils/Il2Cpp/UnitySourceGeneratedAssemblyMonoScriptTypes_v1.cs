@@ -41,7 +41,7 @@ namespace Il2Cpp {
                     IntPtr ptr = (IntPtr)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_FilePathsData));
                     IntPtr intPtr = *(IntPtr*)ptr;
                     Il2CppStructArray<byte> result;
-                    if (intPtr == (IntPtr)0) {
+                    if (intPtr == IntPtr.Zero) {
                         result = null;
                     } else {
                         result = Il2CppObjectPool.Get<Il2CppStructArray<byte>>(intPtr);
@@ -59,7 +59,7 @@ namespace Il2Cpp {
                     IntPtr ptr = (IntPtr)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_TypesData));
                     IntPtr intPtr = *(IntPtr*)ptr;
                     Il2CppStructArray<byte> result;
-                    if (intPtr == (IntPtr)0) {
+                    if (intPtr == IntPtr.Zero) {
                         result = null;
                     } else {
                         result = Il2CppObjectPool.Get<Il2CppStructArray<byte>>(intPtr);
@@ -74,8 +74,7 @@ namespace Il2Cpp {
 
             public unsafe int TotalTypes {
                 get {
-                    IntPtr value = (IntPtr)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_TotalTypes));
-                    return *(int*)(void*)value;
+                    return *(int*)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_TotalTypes));
                 }
                 set => *(int*)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) +
                                (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_TotalTypes)) = value;
@@ -83,8 +82,7 @@ namespace Il2Cpp {
 
             public unsafe int TotalFiles {
                 get {
-                    IntPtr value = (IntPtr)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_TotalFiles));
-                    return *(int*)(void*)value;
+                    return *(int*)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_TotalFiles));
                 }
                 set => *(int*)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) +
                                (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_TotalFiles)) = value;
@@ -92,8 +90,7 @@ namespace Il2Cpp {
 
             public unsafe bool IsEditorOnly {
                 get {
-                    IntPtr value = (IntPtr)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_IsEditorOnly));
-                    return *(bool*)(void*)value;
+                    return *(bool*)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_IsEditorOnly));
                 }
                 set => *(bool*)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) +
                                 (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_IsEditorOnly)) = value;

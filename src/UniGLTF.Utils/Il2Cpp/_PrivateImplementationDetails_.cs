@@ -48,7 +48,7 @@ namespace Il2Cpp
             get
             {
                 ValueTypeNPrivateSealed0 valueTypeNPrivateSealed;
-                IL2CPP.il2cpp_field_static_get_value(_PrivateImplementationDetails_.NativeFieldInfoPtr__3677962324EFE0A3458B55082FA7F506C6254C98A2C3A6CD83D13E9F978F36DC, (void*)(&valueTypeNPrivateSealed));
+                IL2CPP.il2cpp_field_static_get_value(_PrivateImplementationDetails_.NativeFieldInfoPtr__3677962324EFE0A3458B55082FA7F506C6254C98A2C3A6CD83D13E9F978F36DC, &valueTypeNPrivateSealed);
                 return valueTypeNPrivateSealed;
             }
         }
@@ -58,7 +58,7 @@ namespace Il2Cpp
             get
             {
                 ValueTypeNPrivateSealed1 valueTypeNPrivateSealed;
-                IL2CPP.il2cpp_field_static_get_value(_PrivateImplementationDetails_.NativeFieldInfoPtr__40CB8258F166ED66AE82F951A228B745D049F3872FCD1686C1B610842FAC8109, (void*)(&valueTypeNPrivateSealed));
+                IL2CPP.il2cpp_field_static_get_value(_PrivateImplementationDetails_.NativeFieldInfoPtr__40CB8258F166ED66AE82F951A228B745D049F3872FCD1686C1B610842FAC8109, &valueTypeNPrivateSealed);
                 return valueTypeNPrivateSealed;
             }
         }

@@ -29,12 +29,11 @@ namespace Il2CppUniGLTF.Utils {
             get {
                 IntPtr ptr;
                 IL2CPP.il2cpp_field_static_get_value(NativeFieldInfoPtr__Map_k__BackingField, &ptr);
-                IntPtr intPtr = ptr;
                 IReadOnlyDictionary<string, T> result;
-                if (intPtr == (IntPtr)0) {
+                if (ptr == IntPtr.Zero) {
                     result = null;
                 } else {
-                    result = Il2CppObjectPool.Get<IReadOnlyDictionary<string, T>>(intPtr);
+                    result = Il2CppObjectPool.Get<IReadOnlyDictionary<string, T>>(ptr);
                 }
                 return result;
             }
@@ -45,12 +44,11 @@ namespace Il2CppUniGLTF.Utils {
             get {
                 IntPtr ptr;
                 IL2CPP.il2cpp_field_static_get_value(NativeFieldInfoPtr__IgnoreCaseMap_k__BackingField, &ptr);
-                IntPtr intPtr = ptr;
                 IReadOnlyDictionary<string, T> result;
-                if (intPtr == (IntPtr)0) {
+                if (ptr == IntPtr.Zero) {
                     result = null;
                 } else {
-                    result = Il2CppObjectPool.Get<IReadOnlyDictionary<string, T>>(intPtr);
+                    result = Il2CppObjectPool.Get<IReadOnlyDictionary<string, T>>(ptr);
                 }
                 return result;
             }
@@ -73,12 +71,11 @@ namespace Il2CppUniGLTF.Utils {
                 IntPtr exc = default;
                 IntPtr ptr = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_get_Map_Public_Static_get_IReadOnlyDictionary_2_String_T_0, IntPtr.Zero, null, ref exc);
                 Il2CppException.RaiseExceptionIfNecessary(exc);
-                IntPtr intPtr = ptr;
                 IReadOnlyDictionary<string, T> result;
-                if (intPtr == (IntPtr)0) {
+                if (ptr == IntPtr.Zero) {
                     result = null;
                 } else {
-                    result = Il2CppObjectPool.Get<IReadOnlyDictionary<string, T>>(intPtr);
+                    result = Il2CppObjectPool.Get<IReadOnlyDictionary<string, T>>(ptr);
                 }
                 return result;
             }
@@ -91,12 +88,11 @@ namespace Il2CppUniGLTF.Utils {
                 IntPtr exc = default;
                 IntPtr ptr = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_get_IgnoreCaseMap_Public_Static_get_IReadOnlyDictionary_2_String_T_0, IntPtr.Zero, null, ref exc);
                 Il2CppException.RaiseExceptionIfNecessary(exc);
-                IntPtr intPtr = ptr;
                 IReadOnlyDictionary<string, T> result;
-                if (intPtr == (IntPtr)0) {
+                if (ptr == IntPtr.Zero) {
                     result = null;
                 } else {
-                    result = Il2CppObjectPool.Get<IReadOnlyDictionary<string, T>>(intPtr);
+                    result = Il2CppObjectPool.Get<IReadOnlyDictionary<string, T>>(ptr);
                 }
                 return result;
             }
@@ -119,12 +115,11 @@ namespace Il2CppUniGLTF.Utils {
             IntPtr exc = default;
             IntPtr obj = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_CreateStringEnumMap_Private_Static_Dictionary_2_String_T_Boolean_0, IntPtr.Zero, (void**)ptr, ref exc);
             Il2CppException.RaiseExceptionIfNecessary(exc);
-            IntPtr intPtr = obj;
             Dictionary<string, T> result;
-            if (intPtr == (IntPtr)0) {
+            if (obj == IntPtr.Zero) {
                 result = null;
             } else {
-                result = Il2CppObjectPool.Get<Dictionary<string, T>>(intPtr);
+                result = Il2CppObjectPool.Get<Dictionary<string, T>>(obj);
             }
             return result;
         }
