@@ -38,8 +38,7 @@ namespace Il2Cpp {
 
             public unsafe Il2CppStructArray<byte> FilePathsData {
                 get {
-                    IntPtr ptr = (IntPtr)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_FilePathsData));
-                    IntPtr intPtr = *(IntPtr*)ptr;
+                    IntPtr intPtr = *(IntPtr*)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_FilePathsData));
                     Il2CppStructArray<byte> result;
                     if (intPtr == IntPtr.Zero) {
                         result = null;
@@ -56,8 +55,7 @@ namespace Il2Cpp {
 
             public unsafe Il2CppStructArray<byte> TypesData {
                 get {
-                    IntPtr ptr = (IntPtr)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_TypesData));
-                    IntPtr intPtr = *(IntPtr*)ptr;
+                    IntPtr intPtr = *(IntPtr*)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_TypesData));
                     Il2CppStructArray<byte> result;
                     if (intPtr == IntPtr.Zero) {
                         result = null;
